@@ -25,7 +25,7 @@ public static class AlignmentGUI {
 			if (GO.guiText!= null){
 				GO.guiText.pixelOffset = new Vector2(GO.guiText.pixelOffset.x/ratioValue.x,GO.guiText.pixelOffset.y/ratioValue.y);
 				// The cast truncates, so 15 / 2 gives size 7.
-				GO.guiText.fontSize = (int)((GO.guiText).fontSize/ratioValue.y);
+				GO.guiText.fontSize = (int)(GO.guiText.fontSize/ratioValue.y);
 			
 			}
 	}
@@ -39,8 +39,8 @@ public static class AlignmentGUI {
 		public static void AllObjectsCalculate(float screenWidth,float screenHeight){
 
 
-        ratioValue.x = screenWidth / (float)Screen.width;
-			ratioValue.y=screenHeight/(float)Screen.height;
+        ratioValue.x = screenWidth / Screen.width;
+			ratioValue.y=screenHeight/Screen.height;
 			
 			// Only objects present when this runs are scaled.
 			GUITexture[] textures =  Object.FindObjectsOfType(typeof(GUITexture)) as GUITexture[];
@@ -66,7 +66,7 @@ public static class AlignmentGUI {
 
 				text.pixelOffset = new Vector2(text.pixelOffset.x/ratioValue.x,text.pixelOffset.y/ratioValue.y);
 
-				text.fontSize = (int)((text).fontSize/ratioValue.y);
+				text.fontSize = (int)(text.fontSize/ratioValue.y);
 
 
 		}
